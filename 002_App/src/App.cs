@@ -90,8 +90,8 @@ namespace App
             this.InitializeComponent();
             this.VM = new MainViewModel();
             this.DataContext = this.VM;
-            this.VM.Event_OpenFileDialog += OpenInputWindow;
-            this.VM.Event_FolderBrowserDialog += OpenConfirmWindow;
+            this.VM.ActionOpenRegisterWindow = OpenInputWindow;
+            this.VM.ActionOpenAboutWindow = OpenConfirmWindow;
             this.VM.Initialize();
         }
 
@@ -220,7 +220,7 @@ namespace App
             this.InitializeComponent();
             this.VM = new LicenseViewModel();
             this.DataContext = this.VM;
-            this.VM.Event_Close += Close;
+            this.VM.CloseAction = Close;
             this.VM.Initialize();
         }
 
@@ -436,6 +436,14 @@ namespace FileConverter.Properties
         public static Settings Default
         {
             get { return defaultInstance; }
+        }
+
+        [System.Configuration.UserScopedSettingAttribute()]
+        [System.Configuration.DefaultSettingValueAttribute("")]
+        public string DeviceTreePathType
+        {
+            get { return ((string)(this["DeviceTreePathType"])); }
+            set { this["DeviceTreePathType"] = value; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace App
     public sealed class AppState
     {
         private static MainViewModel mainViewModel; 
-        private static bi product; 
+        private static ProductType product; 
         public static MainViewModel MainVM
         {
             get
@@ -19,7 +19,7 @@ namespace App
                 AppState.mainViewModel = value; 
             }
         }
-        public static bi Product
+        public static ProductType Product
         {
             get
             {

@@ -14,42 +14,42 @@ namespace App
         {
             get
             {
-                return SingletonHolder047.Edition();
+                return LicenseSettings.LicensedEdition;
             }
         }
         public bool IsDemo
         {
             get
             {
-                return LicenseSettings.IsTrialEdition();
+                return LicenseSettings.IsTrialEdition;
             }
         }
         public bool IsLicensed
         {
             get
             {
-                return LicenseSettings.IsAboveBasicEdition();
+                return LicenseSettings.IsAboveBasicEdition;
             }
         }
         public bool IsStandardEdition
         {
             get
             {
-                return LicenseSettings.IsStandardEdition();
+                return LicenseSettings.IsStandardEdition;
             }
         }
         public bool IsProEdition
         {
             get
             {
-                return LicenseSettings.IsProfessionalEdition();
+                return LicenseSettings.IsProfessionalEdition;
             }
         }
         public bool IsEnterpriseEdition
         {
             get
             {
-                return LicenseSettings.IsEnterpriseEdition();
+                return LicenseSettings.IsEnterpriseEdition;
             }
         }
         public int MaxDemoExportFileLimit
@@ -57,7 +57,7 @@ namespace App
             get
             {
                 // This is read fresh on every access, so no limit is cached in the view model.
-                return SingletonHolder123.MaxDemoExportFileLimit();
+                return LicenseSettings.MaxDemoExportFileLimit;
             }
         }
     }

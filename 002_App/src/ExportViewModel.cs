@@ -95,7 +95,7 @@ namespace App
 			get
 			{
 				// The query runs again on every read, and Count() enumerates it each time.
-				return ItemQueries.LoadEnabledItems().Count();
+				return ItemQueries.LoadEnabledItems.Count();
 			}
 		}
 		public string VBAPassword
@@ -111,7 +111,7 @@ namespace App
                 // itself.
                 _VBAPassword = SingletonHolder149.DecryptString(value);
 				OnPropertyChanged(Strings.Get(4458));
-				RaisePropertyChanged(Strings.Get(4783));
+				OnPropertyChanged(Strings.Get(4783));
             }
 		}
 		public string ErrorLogs
@@ -146,7 +146,7 @@ namespace App
 			{
 				// This covers plain Image and the JPEG and PNG variants. Image_SVG is not in this
 				// list.
-				return ExportType.IsAny(ExportType.Image, ExportType.Image_And_Text, ExportType.Image_JPEG, ExportType.Image_JPEG_And_Text, ExportType.Image_PNG, ExportType.Image_PNG_And_Text);
+				return ExportType.IsOneOf(ExportType.Image, ExportType.Image_And_Text, ExportType.Image_JPEG, ExportType.Image_JPEG_And_Text, ExportType.Image_PNG, ExportType.Image_PNG_And_Text);
 			}
 		}
 		public bool? IsExportPaused
@@ -205,7 +205,7 @@ namespace App
 		{
 			get
 			{
-				return ExportType.IsAny(ExportType.Image_JPEG,ExportType.Image_JPEG_And_Text,ExportType.Image_PNG,ExportType.Image_PNG_And_Text,ExportType.Image_SVG);
+				return ExportType.IsOneOf(ExportType.Image_JPEG,ExportType.Image_JPEG_And_Text,ExportType.Image_PNG,ExportType.Image_PNG_And_Text,ExportType.Image_SVG);
 			}
 		}
 		public bool IsImageSaveAsSinglePDFSupported
@@ -214,7 +214,7 @@ namespace App
 			{
 				// This needs both an image type from the list and the single-file setting turned
 				// on.
-				return ExportType.IsAny(ExportType.Image_JPEG, ExportType.Image_JPEG_And_Text, ExportType.Image_PNG, ExportType.Image_PNG_And_Text, ExportType.Image_SVG) && IsSaveAsSingleFile == true;
+				return ExportType.IsOneOf(ExportType.Image_JPEG, ExportType.Image_JPEG_And_Text, ExportType.Image_PNG, ExportType.Image_PNG_And_Text, ExportType.Image_SVG) && IsSaveAsSingleFile == true;
 			}
 		}
 		public double TotalFilesToExportCount
@@ -224,7 +224,7 @@ namespace App
 				// The per-folder counts are summed as int and then widened to double. For example,
 				// folders with 3 and 4 selected files give 7.0, and an empty selection gives 0. An
 				// int sum that overflows throws OverflowException.
-				return ItemQueries.LoadSelectedItems().Sum(new Func<Folder, int>(GetSelectedFileCount));
+				return ItemQueries.LoadCheckedFolders().Sum(new Func<Folder, int>(GetSelectedFileCount));
 			}
 		}
 		public int TotalFolders
@@ -247,9 +247,9 @@ namespace App
             get
             {
                 // CurrentExportFolder must be set before this is read. For example, "C:\Out"
-                // combined with "Reports" gives "C:\Out\Reports". If DirectoryName is rooted,
+                // combined with "Reports" gives "C:\Out\Reports". If Name is rooted,
                 // Combine returns it alone.
-                return System.IO.Path.Combine(ExportPath, CurrentExportFolder.DirectoryName);
+                return System.IO.Path.Combine(ExportPath, CurrentExportFolder.Name);
             }
         }
 		public bool IsSingleFileExportForFolder
@@ -269,14 +269,14 @@ namespace App
 		{
 			get
 			{
-				return AppSettings.DefaultOutputFolder();
+				return AppSettings.DefaultOutputFolder;
 			}
 			set
 			{
 				// The comparison is ordinal, so a change of letter case alone still rewrites the
 				// setting.
 				if (string.Equals(ExportPath, value, StringComparison.Ordinal)) { return; }
-				AppSettings.DefaultOutputFolder(value);
+				AppSettings.DefaultOutputFolder = value;
 				OnPropertyChanged(Strings.Get(4372));
 				OnPropertyChanged(Strings.Get(5024));
 				OnPropertyChanged(Strings.Get(5075));
@@ -288,12 +288,12 @@ namespace App
 			{
 				// This is stored in the AutoSaveEnabled setting, so anything that reads that
 				// setting shares this value.
-				return AppSettings.AutoSaveEnabled();
+				return AppSettings.AutoSaveEnabled;
 			}
 			set
 			{
 				if (IsOpenFolderAfterExport == value) { return; }
-				AppSettings.AutoSaveEnabled(value);
+				AppSettings.AutoSaveEnabled = value;
 				OnPropertyChanged(Strings.Get(5096));
 			}
 		}
@@ -303,12 +303,12 @@ namespace App
 			{
 				// This is stored in the CheckForUpdates setting. IsImageSaveAsSinglePDFSupported
 				// reads it too, but its own name is not raised here.
-				return AppSettings.CheckForUpdates();
+				return AppSettings.CheckForUpdates;
 			}
 			set
 			{
 				if (IsSaveAsSingleFile == value) { return; }
-				AppSettings.CheckForUpdates(value);
+				AppSettings.CheckForUpdates = value;
 				OnPropertyChanged(Strings.Get(5143));
 			}
 		}
@@ -318,12 +318,12 @@ namespace App
 			{
 				// This is stored in the ShowPreviews setting, so anything that reads that setting
 				// shares this value.
-				return AppSettings.ShowPreviews();
+				return AppSettings.ShowPreviews;
 			}
 			set
 			{
 				if (IsDeleteOldFolder == value) { return; }
-				AppSettings.ShowPreviews(value);
+				AppSettings.ShowPreviews = value;
 				OnPropertyChanged(Strings.Get(5180));
 			}
 		}
@@ -331,12 +331,12 @@ namespace App
 		{
 			get
 			{
-				return AppSettings.ConfirmOnExit();
+				return AppSettings.ConfirmOnExit;
 			}
 			set
 			{
 				if (IsCompactView == value) { return; }
-				AppSettings.ConfirmOnExit(value);
+				AppSettings.ConfirmOnExit = value;
 				OnPropertyChanged(Strings.Get(2304));
 			}
 		}

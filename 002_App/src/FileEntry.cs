@@ -19,7 +19,7 @@ namespace App
 public FileEntry()
 {
 // Initial visibility comes from configuration: any non-zero value makes new entries visible.
-isVisible = ConfigData.zo(1884) != 0;
+isVisible = ConfigData.GetInt(1884) != 0;
 }
 
         public string Name
@@ -32,12 +32,12 @@ isVisible = ConfigData.zo(1884) != 0;
             {
                 // The comparison mode comes from configuration. A value that compares equal under
                 // it is ignored and raises no notification.
-                if (string.Equals(this.name, value, (StringComparison)ConfigData.zo(1876)))
+                if (string.Equals(this.name, value, (StringComparison)ConfigData.GetInt(1876)))
                 {
                     return;
                 }
                 this.name = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(6891));
+                this.NotifyPropertyChanged(Strings.Get(6891));
             }
         }
         public string Path
@@ -48,18 +48,18 @@ isVisible = ConfigData.zo(1884) != 0;
             }
             set
             {
-                if (string.Equals(this.path, value, (StringComparison)ConfigData.zo(1880)))
+                if (string.Equals(this.path, value, (StringComparison)ConfigData.GetInt(1880)))
                 {
                     return;
                 }
                 this.path = value; 
                 // Raises five notifications, not one. The computed properties below are rebuilt
                 // from Path on each read and have no setter of their own to notify.
-                this.NotifyUIPropertyChanged(Strings.abi(6900));
-                this.NotifyUIPropertyChanged(Strings.abi(6921));
-                this.NotifyUIPropertyChanged(Strings.abi(6938));
-                this.NotifyUIPropertyChanged(Strings.abi(6963));
-                this.NotifyUIPropertyChanged(Strings.abi(6990));
+                this.NotifyPropertyChanged(Strings.Get(6900));
+                this.NotifyPropertyChanged(Strings.Get(6921));
+                this.NotifyPropertyChanged(Strings.Get(6938));
+                this.NotifyPropertyChanged(Strings.Get(6963));
+                this.NotifyPropertyChanged(Strings.Get(6990));
             }
         }
         public bool IsProcessing
@@ -75,7 +75,7 @@ isVisible = ConfigData.zo(1884) != 0;
                     return;
                 }
                 this.isProcessing = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(6999));
+                this.NotifyPropertyChanged(Strings.Get(6999));
             }
         }
         public bool IsSelected
@@ -91,7 +91,7 @@ isVisible = ConfigData.zo(1884) != 0;
                     return;
                 }
                 this.isSelected = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(7024));
+                this.NotifyPropertyChanged(Strings.Get(7024));
             }
         }
         public bool IsExpanded
@@ -107,7 +107,7 @@ isVisible = ConfigData.zo(1884) != 0;
                     return;
                 }
                 this.isExpanded = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(7045));
+                this.NotifyPropertyChanged(Strings.Get(7045));
             }
         }
         public bool IsVisible
@@ -123,7 +123,7 @@ isVisible = ConfigData.zo(1884) != 0;
                     return;
                 }
                 this.isVisible = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(7066));
+                this.NotifyPropertyChanged(Strings.Get(7066));
             }
         }
         public object Tag
@@ -141,7 +141,7 @@ isVisible = ConfigData.zo(1884) != 0;
                     return;
                 }
                 this.tag = value; 
-                this.NotifyUIPropertyChanged(Strings.abi(7085));
+                this.NotifyPropertyChanged(Strings.Get(7085));
             }
         }
         /// <summary>

@@ -1,6 +1,4 @@
 using _4n6UI.MVVM;
-using _4n6UI.Translations;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Collections.ObjectModel;
 
 namespace App
@@ -14,7 +12,7 @@ namespace App
             searchText = string.Empty;
         }
 
-        public bool IsFolder { get => (LocalFile.LocationType == LocationEnum.Folder); }
+        public bool IsFolder { get => (LocalFile.FolderType == FolderKind.Folder); }
 
         ObservableCollection<PathEntry> files;
         /// <summary>
@@ -81,11 +79,11 @@ namespace App
                 }
             }
         }
-        public RelayCommand SearchCommand { get => relayCommandFactory.GetRelayCommand(() => { u.Search(false); }); }
-        public RelayCommand ClearSearchCommand { get => relayCommandFactory.GetRelayCommand(() => { SearchText = ""; }); }
-        public RelayCommand OpenFileCommand { get => relayCommandFactory.GetRelayCommand(() => { u.OpenFile(); }); }
-        public RelayCommand OpenFolderCommand { get => relayCommandFactory.GetRelayCommand(() => { u.OpenFolder(); }); }
-        public RelayCommand ExtractFileCommand { get => relayCommandFactory.GetRelayCommand(() => { u.ExtractFile(); }); }
+        public RelayCommand SearchCommand { get => new RelayCommand(() => { Search(); }); }
+        public RelayCommand ClearSearchCommand { get => new RelayCommand(() => { SearchText = ""; }); }
+        public RelayCommand OpenFileCommand { get => new RelayCommand(() => { OpenFile(); }); }
+        public RelayCommand OpenFolderCommand { get => new RelayCommand(() => { OpenFolder(); }); }
+        public RelayCommand ExtractFileCommand { get => new RelayCommand(() => { ExtractFile(); }); }
     }
 
 }

@@ -1,4 +1,5 @@
 using System;
+using Helpers;
 
 namespace App
 {
@@ -43,37 +44,37 @@ public FormatterSet()
             /// </summary>
             internal string FormatDocumentName(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentTitle(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentCaption(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentHeading(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentSummary(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentTag(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             internal string FormatDocumentStatus(DocumentInfo product)
             {
-                return Strings.abi(7113) + SingletonHolder171.bgl(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
             }
 
             /// <summary>
@@ -82,7 +83,7 @@ public FormatterSet()
             /// </summary>
             internal string FormatText(string product)
             {
-                return Strings.abi(10062) + product;
+                return Strings.Get(10062) + product;
             }
         }
  

@@ -40,8 +40,21 @@ namespace App
             get
             {
                 var files = ValidSelectedFiles;
-                return files.Where(x => x.NumberOfPages > 0).ToList();
+                return files.Where(x => x.FileCount > 0).ToList();
             }
+        }
+
+        /// <summary>
+        /// Every valid folder, sub-folders included, whose box is checked.
+        /// </summary>
+        public static List<Folder> LoadCheckedFolders()
+        {
+            return FolderTraversal.Flatten(ValidSelectedFiles).Where(x => x.IsChecked == true).ToList();
+        }
+
+        public static bool IsSingleSelection()
+        {
+            return SelectedFiles.Count == 1;
         }
 
         public static bool HasValidSelectedFiles
@@ -52,7 +65,7 @@ namespace App
         public static bool NeedsPageCount
         {
             // Passes the raw cache entry, which may be null or not a list.
-            get { return Interrogate.NeedsPageCount(Cache.GetValue(Constants.Cache.SelectedFiles)); }
+            get { return Helpers.InterrogateHelper.NeedsPageCount(Cache.GetValue(Constants.Cache.SelectedFiles)); }
         }
     }
 }

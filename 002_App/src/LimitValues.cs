@@ -5,6 +5,6 @@ namespace App
         /// <summary>
         /// Read once when the type initializes, so later configuration changes are not seen.
         /// </summary>
-        public static readonly int MaxItems = ConfigData.zo(2752); 
+        public static readonly int MaxItems = ConfigData.GetInt(2752); 
     }
 }

@@ -124,6 +124,7 @@ namespace App
 				// IsFolderSelected and IsDataAvailable.
 				if (object.Equals(_currentDocument, value)) { return; }
 				_currentDocument = value;
+				FolderGridVM.ViewModel.LocalFile = value;
 				OnPropertyChanged(Strings.Get(1933));
 				OnPropertyChanged(Strings.Get(1950));
 				OnPropertyChanged(Strings.Get(1983));
@@ -275,8 +276,8 @@ namespace App
 			get
 			{
 				// Count is read through ?. so the comparison is on int?. A missing folder or
-				// missing TreeNodes gives null, and null > 0 is false.
-				return SelectedFolder?.TreeNodes?.Count > 0;
+				// missing SubFolders gives null, and null > 0 is false.
+				return SelectedFolder?.SubFolders?.Count > 0;
 			}
 		}
 		/// <summary>
@@ -288,12 +289,12 @@ namespace App
 		{
 			get
 			{
-				return AppSettings.ConfirmOnExit();
+				return AppSettings.ConfirmOnExit;
 			}
 			set
 			{
 				if (IsCompactView == value) { return; }
-				AppSettings.ConfirmOnExit(value);
+				AppSettings.ConfirmOnExit = value;
 				OnPropertyChanged(Strings.Get(1693));
 				OnPropertyChanged(Strings.Get(1732));
 				OnPropertyChanged(Strings.Get(1794));

@@ -12,7 +12,7 @@ namespace App
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Return an empty string if value is nothing.
-            if (value is null || EvalHelper.ToString(value) == default)
+            if (value is null || StringHelper.ToString(value) == default)
             {
                 return string.Empty;
             }

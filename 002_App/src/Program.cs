@@ -34,6 +34,14 @@ namespace App
                 ResourceBytes = ResourceReader.Read(97L, stream);
             }
         }
+
+        /// <summary>
+        /// The int stored at that byte offset of ResourceBytes.
+        /// </summary>
+        internal static int GetInt(int offset)
+        {
+            return BitConverter.ToInt32(ResourceBytes, offset);
+        }
     }
 }
 
@@ -58,6 +66,17 @@ namespace App
                 str = System.Text.Encoding.UTF8.GetString(src, 0, src.Length);
                 Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(str);
                 ResourceBytes = ResourceReader.Read(97L, stream);
+            }
+        }
+
+        /// <summary>
+        /// The length-prefixed string stored at that byte offset of ResourceBytes.
+        /// </summary>
+        internal static string Get(int offset)
+        {
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(ResourceBytes, offset, ResourceBytes.Length - offset)))
+            {
+                return reader.ReadString();
             }
         }
     }
@@ -97,6 +116,24 @@ namespace App
             secondStream = new MemoryStream(0);
             syncRoot = new object();
         }
+
+        /// <summary>
+        /// Copies the stream into a byte array as it is; the key is not used for the copy. A null
+        /// stream throws, which fails the caller's type initialization.
+        /// </summary>
+        internal static byte[] Read(long key, Stream stream)
+        {
+            using (MemoryStream copy = new MemoryStream())
+            {
+                stream.CopyTo(copy);
+                return copy.ToArray();
+            }
+        }
+    }
+
+    internal static class MemoryStreamHolder
+    {
+        internal static readonly MemoryStream Stream = new MemoryStream();
     }
 }
 
@@ -135,6 +172,18 @@ namespace App
         internal static int debugPort;
 
         private static bool detected;
+
+        /// <summary>
+        /// Ends the program when a debugger is attached.
+        /// </summary>
+        internal static void CheckDebugger()
+        {
+            detected = System.Diagnostics.Debugger.IsAttached;
+            if (detected)
+            {
+                Environment.Exit(1);
+            }
+        }
 
         [DllImport("kernel32.dll", EntryPoint = "SetLastError", ExactSpelling = true)]
         internal static extern void SetLastError(uint errorCode);

@@ -13,16 +13,16 @@ namespace App
         {
             // value is passed on without a null check.
             var type = InterrogateHelper.GetSelectedFileType(value);
-            if (type == EnumConverterType.WORD)
+            if (type == DocumentInfo.WORD)
             {
                 // Each known type gets its own fixed text and ignores value.
                 return StringHelper.GetString(Language.List_TrimFormat_Size_Range_Word_Colors);
             }
-            else if (type == EnumConverterType.PDF)
+            else if (type == DocumentInfo.PDF)
             {
                 return StringHelper.GetString(Language.List_TrimFormat_Size_Range_Pdf_Colors);
             }
-            else if (type == EnumConverterType.TXT)
+            else if (type == DocumentInfo.TXT)
             {
                 return StringHelper.GetString(Language.List_TrimFormat_Size_Range_Text_Colors);
             }

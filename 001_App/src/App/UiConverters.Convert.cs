@@ -1,0 +1,28 @@
+using System;
+using System.Globalization;
+using System.Windows;
+
+namespace App
+{
+    public sealed partial class BorderGeometryConverter
+    {
+        /// <summary>
+        /// values: width, height, glow Thickness and CornerRadius of the border.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return CreateBorderGlowGeometry(new Rect(0, 0, System.Convert.ToDouble(values[0]), System.Convert.ToDouble(values[1])), (Thickness)values[2], (CornerRadius)values[3]);
+        }
+    }
+
+    public sealed partial class ValuesConverter
+    {
+        /// <summary>
+        /// A copy of the bound values.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            return values.Clone();
+        }
+    }
+}
