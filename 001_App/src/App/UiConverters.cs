@@ -84,7 +84,7 @@ namespace App
                 cellRect.X,
                 cellRect.Y,
                 Math.Max(0.0, cornerRadius.TopLeft - glowLeft),
-                Math.Max(0.0, cornerRadius.TopLeft - glowRight));
+                Math.Max(0.0, cornerRadius.TopLeft - glowTop));
             Rect topRightRect = new Rect(
                 cellRect.X + cellRect.Width - cornerRadius.TopRight + glowRight,
                 cellRect.Y,
@@ -322,8 +322,13 @@ namespace App
         /// <returns>Line height using the specified font size.</returns>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            // values[0] must be a FontFamily or the cast throws. During binding set-up it may
-            // still be DependencyProperty.UnsetValue.
+            // During binding set-up a value may still be DependencyProperty.UnsetValue; the line
+            // height is then unset too.
+            if (Array.IndexOf(values, DependencyProperty.UnsetValue) >= 0)
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
             FontFamily fontFamily = (FontFamily)values[0];
             double fontSize = System.Convert.ToDouble(values[1]);
             // LineSpacing is a multiple of the em size. For example, 1.2 × 12 gives a line height
