@@ -1,21 +1,4 @@
-using System;
 using System.Linq;
-
-namespace FileConverter.Enums
-{
-    /// <summary>
-    /// Editions in rising order; LicenseSettings compares their numbers.
-    /// </summary>
-    public enum EnumEdition
-    {
-        None,
-        Trial,
-        Basic,
-        Standard,
-        Professional,
-        Enterprise
-    }
-}
 
 namespace App
 {
