@@ -38,19 +38,19 @@ namespace App
             set { SetApplicationSettingValue("ApplicationSettings-OutputTxtPath", value); }
         }
 
-        public static bool ShowPreviews
+        public static bool DeleteOldFolder
         {
             get { return ToBoolean(ApplicationSettingValue("ApplicationSettings-ShowSettingsNotification", false), false); }
             set { SetApplicationSettingValue("ApplicationSettings-ShowSettingsNotification", value); }
         }
 
-        public static bool AutoSaveEnabled
+        public static bool OpenFolderAfterExport
         {
             get { return ToBoolean(ApplicationSettingValue("ApplicationSettings-PrintPreview", false), false); }
             set { SetApplicationSettingValue("ApplicationSettings-PrintPreview", value); }
         }
 
-        public static bool CheckForUpdates
+        public static bool SaveAsSingleFile
         {
             get { return ToBoolean(ApplicationSettingValue("ApplicationSettings-PrintToPrinter", false), false); }
             set { SetApplicationSettingValue("ApplicationSettings-PrintToPrinter", value); }
@@ -63,7 +63,7 @@ namespace App
             set { SetApplicationSettingValue("ApplicationSettings-NumberOfCopies", value); }
         }
 
-        public static bool ConfirmOnExit
+        public static bool CompactView
         {
             get { return ToBoolean(ApplicationSettingValue("ApplicationSettings-RunInBackground", false), false); }
             set { SetApplicationSettingValue("ApplicationSettings-RunInBackground", value); }

@@ -286,14 +286,14 @@ namespace App
 		{
 			get
 			{
-				// This is stored in the AutoSaveEnabled setting, so anything that reads that
+				// This is stored in the OpenFolderAfterExport setting, so anything that reads that
 				// setting shares this value.
-				return AppSettings.AutoSaveEnabled;
+				return AppSettings.OpenFolderAfterExport;
 			}
 			set
 			{
 				if (IsOpenFolderAfterExport == value) { return; }
-				AppSettings.AutoSaveEnabled = value;
+				AppSettings.OpenFolderAfterExport = value;
 				OnPropertyChanged(Strings.Get(5096));
 			}
 		}
@@ -301,14 +301,14 @@ namespace App
 		{
 			get
 			{
-				// This is stored in the CheckForUpdates setting. IsImageSaveAsSinglePDFSupported
+				// This is stored in the SaveAsSingleFile setting. IsImageSaveAsSinglePDFSupported
 				// reads it too, but its own name is not raised here.
-				return AppSettings.CheckForUpdates;
+				return AppSettings.SaveAsSingleFile;
 			}
 			set
 			{
 				if (IsSaveAsSingleFile == value) { return; }
-				AppSettings.CheckForUpdates = value;
+				AppSettings.SaveAsSingleFile = value;
 				OnPropertyChanged(Strings.Get(5143));
 			}
 		}
@@ -316,14 +316,14 @@ namespace App
 		{
 			get
 			{
-				// This is stored in the ShowPreviews setting, so anything that reads that setting
+				// This is stored in the DeleteOldFolder setting, so anything that reads that setting
 				// shares this value.
-				return AppSettings.ShowPreviews;
+				return AppSettings.DeleteOldFolder;
 			}
 			set
 			{
 				if (IsDeleteOldFolder == value) { return; }
-				AppSettings.ShowPreviews = value;
+				AppSettings.DeleteOldFolder = value;
 				OnPropertyChanged(Strings.Get(5180));
 			}
 		}
@@ -331,12 +331,12 @@ namespace App
 		{
 			get
 			{
-				return AppSettings.ConfirmOnExit;
+				return AppSettings.CompactView;
 			}
 			set
 			{
 				if (IsCompactView == value) { return; }
-				AppSettings.ConfirmOnExit = value;
+				AppSettings.CompactView = value;
 				OnPropertyChanged(Strings.Get(2304));
 			}
 		}

@@ -281,7 +281,7 @@ namespace App
 			}
 		}
 		/// <summary>
-		/// There is no field behind this; the value lives in the ConfirmOnExit setting.
+		/// There is no field behind this; the value lives in the CompactView setting.
 		/// ExportViewModel.IsCompactView uses the same setting, but each class raises notifications
 		/// only for itself.
 		/// </summary>
@@ -289,12 +289,12 @@ namespace App
 		{
 			get
 			{
-				return AppSettings.ConfirmOnExit;
+				return AppSettings.CompactView;
 			}
 			set
 			{
 				if (IsCompactView == value) { return; }
-				AppSettings.ConfirmOnExit = value;
+				AppSettings.CompactView = value;
 				OnPropertyChanged(Strings.Get(1693));
 				OnPropertyChanged(Strings.Get(1732));
 				OnPropertyChanged(Strings.Get(1794));

@@ -9,13 +9,13 @@ namespace FileConverter.Tests
         public void OptionsAreReadBackFromTheWrittenFile()
         {
             AppSettings.DefaultOutputFolder = "/tmp/exports";
-            AppSettings.ShowPreviews = true;
+            AppSettings.DeleteOldFolder = true;
             AppSettings.RecentListLimit = 7;
 
             AppSettings.LoadSettings();
 
             Assert.Equal("/tmp/exports", AppSettings.DefaultOutputFolder);
-            Assert.True(AppSettings.ShowPreviews);
+            Assert.True(AppSettings.DeleteOldFolder);
             Assert.Equal(7, AppSettings.RecentListLimit);
         }
 
@@ -25,7 +25,7 @@ namespace FileConverter.Tests
             AppSettings.SetApplicationSettingValue("ApplicationSettings-RunInBackground", "maybe");
             AppSettings.SetApplicationSettingValue("ApplicationSettings-NumberOfCopies", "many");
 
-            Assert.False(AppSettings.ConfirmOnExit);
+            Assert.False(AppSettings.CompactView);
             Assert.Equal(1, AppSettings.RecentListLimit);
         }
     }
