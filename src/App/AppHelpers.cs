@@ -83,7 +83,7 @@ namespace App
         /// <summary>
         /// Opens the output folder in the shell.
         /// </summary>
-        public static void ExportedFolder()
+        public static void OpenExportedFolder()
         {
             Process.Start(AppSettings.DefaultOutputFolder);
         }

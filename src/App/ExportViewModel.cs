@@ -10,8 +10,8 @@ namespace App
         {
             // The lists and strings start non-null, so the count getters and ordinal guards never
             // meet null before an export sets them.
-            _exportedSubDocuments = new List<Folder>();
-            _exportedScanFiles = new List<string>();
+            _exportedFolders = new List<Folder>();
+            _exportedFiles = new List<string>();
             _VBAPassword = string.Empty;
             _ErrorLogs = string.Empty;
         }
@@ -30,14 +30,14 @@ namespace App
 		{
 			get
 			{
-				return _exportedSubDocuments;
+				return _exportedFolders;
 			}
 			set
 			{
 				// This is reference equality, as in the other list setters. Changing the current
 				// list in place notifies nothing.
 				if (object.Equals(ExportedFolders, value)) { return; }
-				_exportedSubDocuments = value;
+				_exportedFolders = value;
 				OnPropertyChanged(Strings.Get(4458));
 				OnPropertyChanged(Strings.Get(4481));
 				OnPropertyChanged(Strings.Get(3326));
@@ -48,12 +48,12 @@ namespace App
 		{
 			get
 			{
-				return _ImageType;
+				return _exportType;
 			}
 			set
 			{
-				if (_ImageType == value) { return; }
-				_ImageType = value;
+				if (_exportType == value) { return; }
+				_exportType = value;
 				OnPropertyChanged(Strings.Get(4535));
 				OnPropertyChanged(Strings.Get(4578));
 				OnPropertyChanged(Strings.Get(4637));
@@ -65,12 +65,12 @@ namespace App
 		{
 			get
 			{
-				return _exportedScanFiles;
+				return _exportedFiles;
 			}
 			set
 			{
 				if (object.Equals(ExportedFiles, value)) { return; }
-				_exportedScanFiles = value;
+				_exportedFiles = value;
 				OnPropertyChanged(Strings.Get(4458));
 				OnPropertyChanged(Strings.Get(4481));
 				OnPropertyChanged(Strings.Get(3326));
@@ -224,7 +224,7 @@ namespace App
 				// The per-folder counts are summed as int and then widened to double. For example,
 				// folders with 3 and 4 selected files give 7.0, and an empty selection gives 0. An
 				// int sum that overflows throws OverflowException.
-				return ItemQueries.LoadCheckedFolders().Sum(new Func<Folder, int>(GetSelectedFileCount));
+				return ItemQueries.LoadCheckedFolders().Sum(GetSelectedFileCount);
 			}
 		}
 		public int TotalFolders
@@ -358,7 +358,7 @@ namespace App
 		{
 			get
 			{
-				return new RelayCommand(() => AskPassword());
+				return new RelayCommand(() => StartExport());
 			}
 		}
         public RelayCommand PauseCommand
@@ -405,7 +405,7 @@ namespace App
 		{
 			get
 			{
-				return new RelayCommand(() => ExportHelper.ExportedFolder());
+				return new RelayCommand(() => ExportHelper.OpenExportedFolder());
 			}
 		}
 		public RelayCommand CloseExportSuccessAlertPopupCommand
@@ -430,9 +430,9 @@ namespace App
             }
         }
 		Folder _currentExportFolder;
-		List<Folder> _exportedSubDocuments;
-		ExportType _ImageType;
-		List<string> _exportedScanFiles;
+		List<Folder> _exportedFolders;
+		ExportType _exportType;
+		List<string> _exportedFiles;
 		int _exportedFileCount;
 		string _VBAPassword;
 		string _ErrorLogs;

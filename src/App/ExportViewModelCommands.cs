@@ -13,7 +13,7 @@ namespace App
         /// is logged and the export goes on; without a licence at most MaxDemoExportFileLimit
         /// documents are exported.
         /// </summary>
-        public void AskPassword()
+        public void StartExport()
         {
             IsExportProcessing = true;
             ExportedFileCount = 0;
@@ -61,7 +61,7 @@ namespace App
                 if (!IsStopRequested)
                 {
                     IsExportSuccessfullyCompleted = true;
-                    if (IsOpenFolderAfterExport) { ExportHelper.ExportedFolder(); }
+                    if (IsOpenFolderAfterExport) { ExportHelper.OpenExportedFolder(); }
                 }
             });
         }

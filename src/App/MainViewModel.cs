@@ -62,14 +62,14 @@ namespace App
 		{
 			get
 			{
-				return _allDocuments;
+				return _allFolders;
 			}
 			set
 			{
 				// object.Equals compares List references. A new list with the same items still
 				// notifies, while adding to or removing from the current list raises nothing.
 				if (object.Equals(AllFolders, value)) { return; }
-				_allDocuments = value;
+				_allFolders = value;
 				// Seven names are raised because several derived views read AllFolders. Drop one
 				// and its binding goes stale.
 				OnPropertyChanged(Strings.Get(1654));
@@ -85,14 +85,14 @@ namespace App
 		{
 			get
 			{
-				return _documents;
+				return _folders;
 			}
 			set
 			{
 				// This is reference equality. Changes to the ObservableCollection's items come
 				// through its own CollectionChanged event, not through this setter.
 				if (object.Equals(Folders, value)) { return; }
-				_documents = value;
+				_folders = value;
 				OnPropertyChanged(Strings.Get(1693));
 				OnPropertyChanged(Strings.Get(1732));
 				OnPropertyChanged(Strings.Get(1831));
@@ -116,14 +116,14 @@ namespace App
 		{
 			get
 			{
-				return _currentDocument;
+				return _selectedFolder;
 			}
 			set
 			{
 				// A new selection refreshes every name derived from it, such as IsFolder,
 				// IsFolderSelected and IsDataAvailable.
-				if (object.Equals(_currentDocument, value)) { return; }
-				_currentDocument = value;
+				if (object.Equals(_selectedFolder, value)) { return; }
+				_selectedFolder = value;
 				FolderGridVM.ViewModel.LocalFile = value;
 				OnPropertyChanged(Strings.Get(1933));
 				OnPropertyChanged(Strings.Get(1950));
@@ -361,14 +361,14 @@ namespace App
 		{
 			get
 			{
-				return new RelayCommand<DocumentInfo>(new System.Action<DocumentInfo>(ChooseFolderExecute));
+				return new RelayCommand<DocumentInfo>(ChooseFolderExecute);
 			}
 		}
 		public RelayCommand<DocumentInfo> ChooseFileCommand
 		{
 			get
 			{
-				return new RelayCommand<DocumentInfo>(new System.Action<DocumentInfo>(ChooseFileExecute));
+				return new RelayCommand<DocumentInfo>(ChooseFileExecute);
 			}
 		}
 		public RelayCommand ClearFilesFoldersCommand
@@ -382,9 +382,7 @@ namespace App
 		{
 			get
 			{
-				// The ExportType argument picks the ChooseFolderExecute overload that takes
-				// ExportType.
-				return new RelayCommand<ExportType>(new System.Action<ExportType>(ChooseFolderExecute));
+				return new RelayCommand<ExportType>(ExportExecute);
 			}
 		}
 		public RelayCommand AboutCommand
@@ -439,18 +437,16 @@ namespace App
 		{
 			get
 			{
-				// The LoadRequest argument picks the ChooseFolderExecute overload that takes
-				// LoadRequest.
-				return new RelayCommand<LoadRequest>(new System.Action<LoadRequest>(ChooseFolderExecute));
+				return new RelayCommand<LoadRequest>(LoadExecute);
 			}
 		}
 		Action _actionOpenRegisterWindow;
 		Action _actionOpenNewRegisterWindow;
 		Action _actionOpenAboutWindow;
-		List<Folder> _allDocuments;
-		ObservableCollection<Folder> _documents;
+		List<Folder> _allFolders;
+		ObservableCollection<Folder> _folders;
 		bool _isFolderLoaded;
-		Folder _currentDocument;
+		Folder _selectedFolder;
 		DocumentInfo _loadType;
 		ExportCapabilities _ExportInfo;
 		bool _isExportInitialized;

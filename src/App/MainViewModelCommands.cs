@@ -34,18 +34,18 @@ namespace App
                 dialog.Filter = FileHelper.GetFileTypeString(loadType) + "|" + string.Join(";", InterrogateHelper.Extensions.Where(x => x.Value == loadType).Select(x => "*" + x.Key));
                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    ChooseFolderExecute(new LoadRequest { LoadType = loadType, Path = dialog.FileName, IsFile = true });
+                    LoadExecute(new LoadRequest { LoadType = loadType, Path = dialog.FileName, IsFile = true });
                 }
             }
         }
         void ChooseFolderExecute(DocumentInfo loadType)
         {
-            FileHelper.BrowseFolder(AppSettings.LastOpenedFolder, (p) => ChooseFolderExecute(new LoadRequest { LoadType = loadType, Path = p }));
+            FileHelper.BrowseFolder(AppSettings.LastOpenedFolder, (p) => LoadExecute(new LoadRequest { LoadType = loadType, Path = p }));
         }
         /// <summary>
         /// Loads the request into the tree, selects it and puts it first in the recent items.
         /// </summary>
-        void ChooseFolderExecute(LoadRequest request)
+        void LoadExecute(LoadRequest request)
         {
             Folder folder = LoadFolder(request.Path, request.IsFile, request.LoadType, null);
             AllFolders = new List<Folder>(AllFolders) { folder };
@@ -73,7 +73,7 @@ namespace App
         /// <summary>
         /// Shows the export screen for the export type.
         /// </summary>
-        void ChooseFolderExecute(ExportType exportType)
+        void ExportExecute(ExportType exportType)
         {
             ExportDocumentViewModel export = new ExportDocumentViewModel { ExportType = exportType };
             export.CloseAction = () => { CurrentVM = FolderGridVM; IsExportInitialized = false; };
