@@ -412,11 +412,11 @@ namespace App
             AppDomain currentDomain = AppDomain.CurrentDomain;
             currentDomain.AssemblyResolve += new System.ResolveEventHandler(AssemblyLoader.CurrentDomain_AssemblyResolve);
 
-            currentDomain.ReflectionOnlyAssemblyResolve += new ResolveEventHandler(Compute_ReflectionOnlyAssemblyResolve);
+            currentDomain.ReflectionOnlyAssemblyResolve += new ResolveEventHandler(CurrentDomain_ReflectionOnlyAssemblyResolve);
 
             System.Reflection.Assembly executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string resourceName = Compute_ReflectionOnlyAssemblyResolve(executingAssembly);
-            me = System.Reflection.Assembly.Load(resourceName);
+            string assemblyName = GetAssemblyName(executingAssembly);
+            me = System.Reflection.Assembly.Load(assemblyName);
         }
     }
     #endregion

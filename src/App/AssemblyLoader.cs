@@ -8,14 +8,14 @@ namespace App
     {
         private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
-            return Compute_ReflectionOnlyAssemblyResolve(sender, args);
+            return CurrentDomain_ReflectionOnlyAssemblyResolve(sender, args);
         }
 
         /// <summary>
         /// Loads a requested assembly from the manifest resource named after it, or gives null
         /// when there is none.
         /// </summary>
-        private static Assembly Compute_ReflectionOnlyAssemblyResolve(object sender, ResolveEventArgs args)
+        private static Assembly CurrentDomain_ReflectionOnlyAssemblyResolve(object sender, ResolveEventArgs args)
         {
             string resourceName = new AssemblyName(args.Name).Name + ".dll";
             using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
@@ -27,7 +27,7 @@ namespace App
         /// <summary>
         /// The name Assembly.Load takes for the given assembly.
         /// </summary>
-        private static string Compute_ReflectionOnlyAssemblyResolve(Assembly assembly)
+        private static string GetAssemblyName(Assembly assembly)
         {
             return assembly.FullName;
         }

@@ -109,7 +109,7 @@ namespace App
                 if (string.Equals(_VBAPassword, value, StringComparison.Ordinal)) { return; }
                 // The field stores the DecryptString result of the incoming value, not the value
                 // itself.
-                _VBAPassword = SingletonHolder149.DecryptString(value);
+                _VBAPassword = StringCipher.DecryptString(value);
 				OnPropertyChanged(Strings.Get(4458));
 				OnPropertyChanged(Strings.Get(4783));
             }

@@ -42,48 +42,48 @@ public FormatterSet()
             /// All seven document formatters return the same text: one fixed prefix plus the
             /// transformed ToString() of the argument. A null argument throws.
             /// </summary>
-            internal string FormatDocumentName(DocumentInfo product)
+            internal string FormatDocumentName(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentTitle(DocumentInfo product)
+            internal string FormatDocumentTitle(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentCaption(DocumentInfo product)
+            internal string FormatDocumentCaption(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentHeading(DocumentInfo product)
+            internal string FormatDocumentHeading(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentSummary(DocumentInfo product)
+            internal string FormatDocumentSummary(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentTag(DocumentInfo product)
+            internal string FormatDocumentTag(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
-            internal string FormatDocumentStatus(DocumentInfo product)
+            internal string FormatDocumentStatus(DocumentInfo type)
             {
-                return Strings.Get(7113) + StringHelper.GetString(product.ToString());
+                return Strings.Get(7113) + StringHelper.GetString(type.ToString());
             }
 
             /// <summary>
             /// Uses a different prefix from the document formatters. A null argument does not
             /// throw; the prefix is returned alone.
             /// </summary>
-            internal string FormatText(string product)
+            internal string FormatText(string text)
             {
-                return Strings.Get(10062) + product;
+                return Strings.Get(10062) + text;
             }
         }
  

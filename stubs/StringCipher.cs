@@ -2,7 +2,7 @@
 // unchanged and decodes nothing.
 namespace App
 {
-    internal static class SingletonHolder149
+    internal static class StringCipher
     {
         internal static string DecryptString(string text)
         {
