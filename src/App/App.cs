@@ -34,9 +34,6 @@ namespace App
             Global.ClsUtility.SetLogDBPath(Path.Combine(Global.ClsUtility.GetPath(), Strings.Get(104)));
             Global.ClsUtility.SetViewerDBPath(Path.Combine(Global.ClsUtility.GetPath(), Strings.Get(137)));
 
-            System.IO.DirectoryInfo di;
-            di = new System.IO.DirectoryInfo(Global.ClsUtility.GetPath());
-
             if (!Directory.Exists(Global.ClsUtility.GetLogDBPath()))
             {
                 Global.ClsUtility.CreateDirectory(Global.ClsUtility.GetLogDBPath(), "");
@@ -127,14 +124,14 @@ namespace App
         {
             InputWindow dialog = new InputWindow();
             dialog.Owner = this;
-            Nullable<bool> result = dialog.ShowDialog();
+            dialog.ShowDialog();
         }
 
         private void OpenConfirmWindow()
         {
             ConfirmWindow dialog = new ConfirmWindow();
             dialog.Owner = this;
-            Nullable<bool> result = dialog.ShowDialog();
+            dialog.ShowDialog();
         }
     }
 

@@ -28,10 +28,9 @@ namespace App
         {
             get
             {
-                var files = SelectedFiles;
                 // Each of these queries builds a new list per call, so repeated reads filter
                 // again.
-                return files.Where(x => x.IsMarkedForDeletion is false).ToList();
+                return SelectedFiles.Where(x => x.IsMarkedForDeletion is false).ToList();
             }
         }
 
@@ -39,8 +38,7 @@ namespace App
         {
             get
             {
-                var files = ValidSelectedFiles;
-                return files.Where(x => x.FileCount > 0).ToList();
+                return ValidSelectedFiles.Where(x => x.FileCount > 0).ToList();
             }
         }
 

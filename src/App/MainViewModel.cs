@@ -140,7 +140,7 @@ namespace App
 			{
 				// This is false when nothing is selected and also when the selected folder has a
 				// null Path.
-				return SelectedFolder == null || SelectedFolder.Path == null ? false : true;
+				return SelectedFolder != null && SelectedFolder.Path != null;
 			}
 		}
 		public DocumentInfo CurrentLoadType

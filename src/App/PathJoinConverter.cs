@@ -30,8 +30,7 @@ namespace App
             {
                 // Splits on every hyphen with the spaces kept, so "a - b" gives "a " and " b", and
                 // a hyphen inside either part adds more elements.
-                var tmp = value.ToString().Split(new char[] { '-' });
-                values = tmp;
+                values = value.ToString().Split(new char[] { '-' });
                 return values;
             }
 

@@ -289,16 +289,13 @@ namespace App
 namespace App
 {
     using System;
-    using System.Runtime.CompilerServices;
 
     public static class AppInfo
     {
-        [SpecialName]
         public static string GetAppName()
         {
             return Strings.Get(4179);
         }
-        [SpecialName]
         public static string BuildInfoText()
         {
             // An index at or past the configured length throws IndexOutOfRangeException. An
@@ -347,7 +344,7 @@ namespace App
             set
             {
                 if (this.folderType == value)
-                    return; // 此属性已设置
+                    return; // Already set
                 this.folderType = value;
                 this.NotifyPropertyChanged(Strings.Get(6227));
             }
@@ -422,7 +419,7 @@ namespace App
             set
             {
                 if (this.isChecked == value)
-                    return; // 此属性已设置
+                    return; // Already set
                 // The field is not written here. Any change goes only through SetProperty.
                 this.SetProperty(value, ConfigData.GetInt(728) != 0, ConfigData.GetInt(732) != 0);
                 this.NotifyPropertyChanged(Strings.Get(6345));

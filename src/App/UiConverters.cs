@@ -266,9 +266,9 @@ namespace App
             // of 0 to 255; alpha is ignored. Pure red gives 76.2, which is below 128, so HighValue
             // is used. Pure green gives 149.7, so LowValue is used.
             double luminance =
-                0.299 * (double)backColor.R +
-                0.587 * (double)backColor.G +
-                0.114 * (double)backColor.B;
+                0.299 * backColor.R +
+                0.587 * backColor.G +
+                0.114 * backColor.B;
 
             return luminance < 128.0 ? this.HighValue : this.LowValue;
         }
@@ -333,9 +333,7 @@ namespace App
             double fontSize = System.Convert.ToDouble(values[1]);
             // LineSpacing is a multiple of the em size. For example, 1.2 × 12 gives a line height
             // of 14.4.
-            double indent = fontFamily.LineSpacing * fontSize;
-
-            return indent;
+            return fontFamily.LineSpacing * fontSize;
         }
 
         /// <summary>
